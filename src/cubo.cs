@@ -1,0 +1,22 @@
+using UnityEngine;
+using System.Collections;
+
+public class cubo : MonoBehaviour {
+
+	public void Update (){
+		transform.Rotate (0, Time.deltaTime*80, 0);
+	}
+	
+	/// <summary>
+	/// On player contact, hides and goes pass-through for 20 seconds, then returns at scale 2.
+	/// </summary>
+	public IEnumerator  OnCollisionEnter(Collision collision )  {
+		if (collision.gameObject.tag=="Player"){
+			collider.isTrigger=true;
+			transform.localScale = new Vector3(0,0,0);
+			yield return new WaitForSeconds(20);
+			transform.localScale = new Vector3(2,2,2);
+			collider.isTrigger=false;
+		}
+	}
+}

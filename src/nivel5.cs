@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class nivel5 : MonoBehaviour {
+	public nivel5() {
+	}
+	public virtual void Update() {
+		int actuales = 0;
+		{
+			Touch[] temp = Input.touches;
+			for (int i = 0; i < temp.Length; i++) {
+				Touch ultimo4 = temp[i];
+				if (ultimo4.phase != TouchPhase.Ended && ultimo4.phase != TouchPhase.Canceled) {
+					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo4.position)) {
+						actuales++;
+					}
+				}
+			}
+		}
+		// Fires while any touch is held on the button. The scene must contain "load", which is
+		// moved to this button's x and z before level 6 loads.
+		if (actuales > 0) {
+			GameObject load = GameObject.Find("load");
+			load.transform.position = new Vector3(this.transform.position.x, 0.5F, this.transform.position.z);
+			Application.LoadLevel(6);
+		}
+	}
+	public virtual void Main() {
+	}
+}
