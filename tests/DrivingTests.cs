@@ -55,7 +55,8 @@ public class DrivingTests : SceneTests {
 		Assert.True(GameObject.Find("Piso").audio.isPaused && GameObject.Find("carro").audio.isPaused);
 		Assert.Null(GameObject.Find("botonpausa"));
 		host = new Host("movercoche");
-		Assert.Contains("clip crash played at (1, 0, 0)", Output(host, "hit choke", "wait 2"));
+		Assert.Contains("clip crash played at (1, 0, 0)", Output(() => host.Run("hit choke")));
+		host.Run("wait 2");
 		Assert.Equal("0", GameObject.Find("choke").GetComponent<GUIText>().text);
 		Assert.Equal("(6.38, -2.32, 0)", At("Perdiste").position.ToString());
 		Assert.True(GameObject.Find("crashed").renderer.enabled);

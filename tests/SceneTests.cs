@@ -17,16 +17,16 @@ public class SceneTests {
 		return GameObject.Find(name).transform;
 	}
 
-	// What the commands print, engine messages included.
-	protected static string Output(Host host, params string[] commands) {
+	// What is printed while it runs, engine messages included.
+	protected static string Output(Action run) {
 		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		try {
-			foreach (string command in commands) host.Run(command);
+			run();
 		} finally {
 			Console.SetOut(console);
 		}
-		return output.ToString();
+		return output.ToString().Replace("\r", "");
 	}
 }
