@@ -69,7 +69,7 @@ namespace UnityEngine {
 		}
 
 		// Calls a script's method by name, as Unity does its messages; an error is shown and the frame goes on.
-		public static void Call(MonoBehaviour script, string methodName, object value = null) {
+		internal static void Call(MonoBehaviour script, string methodName, object value = null) {
 			MethodInfo method = script.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			if (method == null || script.gameObject.destroyed) return;
 			object result;
