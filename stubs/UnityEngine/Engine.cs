@@ -30,7 +30,6 @@ namespace UnityEngine {
 			live.Clear();
 			coroutines.Clear();
 			Time.elapsed = 0;
-			Time.deltaTime = 0;
 			Time.timeScale = 1;
 			Input.touches = new Touch[0];
 			Input.acceleration = new Vector3();
