@@ -12,7 +12,7 @@ public class nivel4 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo3 = temp[i];
 				if (ultimo3.phase != TouchPhase.Ended && ultimo3.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo3.position)) {
+					if (this.guiTexture.HitTest(ultimo3.position)) {
 						actuales++;
 					}
 				}

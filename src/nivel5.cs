@@ -12,7 +12,7 @@ public class nivel5 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo4 = temp[i];
 				if (ultimo4.phase != TouchPhase.Ended && ultimo4.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo4.position)) {
+					if (this.guiTexture.HitTest(ultimo4.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class nivel6 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo5 = temp[i];
 				if (ultimo5.phase != TouchPhase.Ended && ultimo5.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo5.position)) {
+					if (this.guiTexture.HitTest(ultimo5.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class nivel7 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo6 = temp[i];
 				if (ultimo6.phase != TouchPhase.Ended && ultimo6.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo6.position)) {
+					if (this.guiTexture.HitTest(ultimo6.position)) {
 						actuales++;
 					}
 				}

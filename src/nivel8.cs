@@ -12,7 +12,7 @@ public class nivel8 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo7 = temp[i];
 				if (ultimo7.phase != TouchPhase.Ended && ultimo7.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo7.position)) {
+					if (this.guiTexture.HitTest(ultimo7.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class nivel9 : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo8 = temp[i];
 				if (ultimo8.phase != TouchPhase.Ended && ultimo8.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo8.position)) {
+					if (this.guiTexture.HitTest(ultimo8.position)) {
 						actuales++;
 					}
 				}

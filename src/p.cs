@@ -14,7 +14,7 @@ public class p : MonoBehaviour {
 				// Counts only touches lifting this frame, so scene 0 loads on release over the
 				// button.
 				if (ultimo9.phase == TouchPhase.Ended && ultimo9.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo9.position)) {
+					if (this.guiTexture.HitTest(ultimo9.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class pausa : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo10 = temp[i];
 				if (ultimo10.phase != TouchPhase.Ended && ultimo10.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo10.position)) {
+					if (this.guiTexture.HitTest(ultimo10.position)) {
 						actuales++;
 					}
 				}

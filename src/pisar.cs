@@ -14,7 +14,7 @@ public class pisar : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo11 = temp[i];
 				if (ultimo11.phase != TouchPhase.Ended && ultimo11.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo11.position)) {
+					if (this.guiTexture.HitTest(ultimo11.position)) {
 						actuales++;
 					}
 				}

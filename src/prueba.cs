@@ -8,7 +8,7 @@ public class prueba : MonoBehaviour {
 	public virtual void OnMouseOver() {
 		// Destroys this object only while Fire2 is held over its collider.
 		if (Input.GetButton("Fire2")) {
-			UnityEngine.Object.Destroy((this.gameObject as GameObject));
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 	public virtual void Main() {

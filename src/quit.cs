@@ -12,7 +12,7 @@ public class quit : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo12 = temp[i];
 				if (ultimo12.phase != TouchPhase.Ended && ultimo12.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo12.position)) {
+					if (this.guiTexture.HitTest(ultimo12.position)) {
 						actuales++;
 					}
 				}

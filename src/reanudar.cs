@@ -12,7 +12,7 @@ public class reanudar : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo13 = temp[i];
 				if (ultimo13.phase != TouchPhase.Ended && ultimo13.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo13.position)) {
+					if (this.guiTexture.HitTest(ultimo13.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class restaurar : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo14 = temp[i];
 				if (ultimo14.phase != TouchPhase.Ended && ultimo14.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo14.position)) {
+					if (this.guiTexture.HitTest(ultimo14.position)) {
 						actuales++;
 					}
 				}

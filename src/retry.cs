@@ -12,7 +12,7 @@ public class retry : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo15 = temp[i];
 				if (ultimo15.phase == TouchPhase.Ended && ultimo15.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo15.position)) {
+					if (this.guiTexture.HitTest(ultimo15.position)) {
 						actuales++;
 					}
 				}

@@ -12,7 +12,7 @@ public class salir : MonoBehaviour {
 			for (int i = 0; i < temp.Length; i++) {
 				Touch ultimo16 = temp[i];
 				if (ultimo16.phase == TouchPhase.Ended && ultimo16.phase != TouchPhase.Canceled) {
-					if ((this.guiTexture as GUITexture).HitTest((Vector3)ultimo16.position)) {
+					if (this.guiTexture.HitTest(ultimo16.position)) {
 						actuales++;
 					}
 				}
