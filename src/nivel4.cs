@@ -7,14 +7,10 @@ public class nivel4 : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo3 = temp[i];
-				if (ultimo3.phase != TouchPhase.Ended && ultimo3.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo3.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}

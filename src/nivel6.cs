@@ -7,14 +7,10 @@ public class nivel6 : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo5 = temp[i];
-				if (ultimo5.phase != TouchPhase.Ended && ultimo5.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo5.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}

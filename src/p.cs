@@ -7,16 +7,12 @@ public class p : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo9 = temp[i];
-				// Counts only touches lifting this frame, so scene 0 loads on release over the
-				// button.
-				if (ultimo9.phase == TouchPhase.Ended && ultimo9.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo9.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			// Counts only touches lifting this frame, so scene 0 loads on release over the
+			// button.
+			if (touch.phase == TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}

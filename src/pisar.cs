@@ -9,14 +9,10 @@ public class pisar : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo11 = temp[i];
-				if (ultimo11.phase != TouchPhase.Ended && ultimo11.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo11.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}

@@ -7,14 +7,10 @@ public class reanudar : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo13 = temp[i];
-				if (ultimo13.phase != TouchPhase.Ended && ultimo13.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo13.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}

@@ -7,14 +7,10 @@ public class retry : MonoBehaviour {
 	}
 	public virtual void Update() {
 		int actuales = 0;
-		{
-			Touch[] temp = Input.touches;
-			for (int i = 0; i < temp.Length; i++) {
-				Touch ultimo15 = temp[i];
-				if (ultimo15.phase == TouchPhase.Ended && ultimo15.phase != TouchPhase.Canceled) {
-					if (this.guiTexture.HitTest(ultimo15.position)) {
-						actuales++;
-					}
+		foreach (Touch touch in Input.touches) {
+			if (touch.phase == TouchPhase.Ended && touch.phase != TouchPhase.Canceled) {
+				if (this.guiTexture.HitTest(touch.position)) {
+					actuales++;
 				}
 			}
 		}
