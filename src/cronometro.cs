@@ -3,9 +3,9 @@ using UnityEngine;
 public class cronometro : MonoBehaviour {
 	
 	public int tiempo;
-	public object startTime;
+	public float startTime;
 	public GUIText textTime;
-	public object total;
+	public float total;
 	public GameObject botonpausa;
 
 	public void Awake (){
@@ -14,11 +14,11 @@ public class cronometro : MonoBehaviour {
 
 	public void  Update ()  {
 		// Seconds left is tiempo minus time since Awake; tiempo 60 after 12.4 s shows "48".
-		float timeSinceStarted = Time.time - (float)startTime;
+		float timeSinceStarted = Time.time - startTime;
 		total = this.tiempo - timeSinceStarted;
 		textTime.text=string.Format("{0:0}",total);	
 		// Past zero: show the lose panel, freeze time, pause both audio sources and remove pause.
-		if((float)total < 0){
+		if(total < 0){
 			GameObject perdiste = GameObject.Find("Perdiste");
 			perdiste.transform.position = new Vector3(6.38f,-2.32f,0); 
 			Time.timeScale=0;

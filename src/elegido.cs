@@ -13,7 +13,7 @@ public class elegido : MonoBehaviour {
 	public float duration = 1.0f;
 	
 	public int tiempo;
-	public object startTime;
+	public float startTime;
 	public int total = 60;
 	
 	public void Awake() {
@@ -21,7 +21,7 @@ public class elegido : MonoBehaviour {
 	}
 	
 	public void  Update () {
-		float timeSinceStarted = Time.time - (float)startTime;
+		float timeSinceStarted = Time.time - startTime;
 		total= System.Convert.ToInt32(this.tiempo - timeSinceStarted);
 		// PingPong over duration yields 0 to 1 and back, swinging the colour between start and
 		// end.

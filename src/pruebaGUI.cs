@@ -6,7 +6,7 @@ public class pruebaGUI : MonoBehaviour {
 	public GUIText cont;
 	public GUIText save;
 	public int cont1;
-	public object valor;
+	public int valor;
 	public pruebaGUI() {
 	}
 	public virtual void Awake() {
@@ -19,7 +19,7 @@ public class pruebaGUI : MonoBehaviour {
 		// Counts one per frame while the mouse stays over the collider.
 		cont1 += 1;
 		cont.text = string.Format("{0:0}", cont1);
-		if (cont1 > (int)valor) {
+		if (cont1 > valor) {
 			PlayerPrefs.SetInt("Player Score", cont1);
 		}
 		print(PlayerPrefs.GetInt("Player Score"));
