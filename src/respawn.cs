@@ -6,7 +6,7 @@ using UnityEngine;
 [Serializable]
 public class respawn : MonoBehaviour {
 	public int velo;
-	public respawn() : base() {
+	public respawn() {
 		this.velo = 5;
 	}
 	/// <summary>
@@ -26,7 +26,7 @@ public class respawn : MonoBehaviour {
 		// 15.
 		this.transform.Translate(velo * Time.deltaTime, 0, 0);
 		float x = this.transform.position.x;
-		if (!(x >= -15)) {
+		if (x < -15) {
 			Vector3 posicion = this.transform.position;
 			posicion.x = 15;
 			this.transform.position = posicion;

@@ -6,7 +6,7 @@ using UnityEngine;
 [Serializable]
 public class respawn10 : MonoBehaviour {
 	public int velo;
-	public respawn10() : base() {
+	public respawn10() {
 		this.velo = 5;
 	}
 	/// <summary>
@@ -23,9 +23,9 @@ public class respawn10 : MonoBehaviour {
 	}
 	public virtual void Update() {
 		// Moves along local minus x. Once world x passes 16, it jumps back to -15.
-		this.transform.Translate((0 - velo) * Time.deltaTime, 0, 0);
+		this.transform.Translate(-velo * Time.deltaTime, 0, 0);
 		float x = this.transform.position.x;
-		if (!(x <= 16)) {
+		if (x > 16) {
 			Vector3 posicion = this.transform.position;
 			posicion.x = -15;
 			this.transform.position = posicion;
