@@ -24,7 +24,7 @@ public class movercoche : MonoBehaviour {
 	public GUIText lap;
 	public GUIText choke;
 	public int aca=4; //para el sonido
-	public static int valor; //banderita
+	public static int savedLevel;
 	public int datos;
 	
 	public int sent=1; //sentido de giro
@@ -46,7 +46,7 @@ public class movercoche : MonoBehaviour {
 		cont=1;
 		AudioListener.volume=1;
 		// Saved level is read once here and compared every frame in Update.
-		valor=PlayerPrefs.GetInt("level");
+		savedLevel=PlayerPrefs.GetInt("level");
 	}
 	
 	public IEnumerator OnCollisionEnter(Collision collision ) {
@@ -84,9 +84,9 @@ public class movercoche : MonoBehaviour {
 				Destroy(botonpausa);
 				Time.timeScale=0;
 				GameObject musica = GameObject.Find("Piso");
-				GameObject carroo = GameObject.Find("carro");
+				GameObject carro = GameObject.Find("carro");
 				musica.audio.Pause();
-				carroo.audio.Pause();
+				carro.audio.Pause();
 				
 			}
 			
@@ -115,7 +115,7 @@ public class movercoche : MonoBehaviour {
 		int level = Application.loadedLevel; //valor del nivel al terminar
 		
 		// Progress only moves forward: a lower scene never overwrites the saved level.
-		if( level > valor ){
+		if( level > savedLevel ){
 				PlayerPrefs.SetInt("level",level);
 		}
 		

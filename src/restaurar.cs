@@ -28,8 +28,8 @@ public class restaurar : MonoBehaviour {
 	}
 	public virtual void OnMouseEnter() {
 		// Puts the Player at its parent's origin whenever the mouse enters this collider.
-		GameObject p = GameObject.FindWithTag("Player");
-		p.transform.localPosition = new Vector3(0, 0, 0);
+		GameObject Player = GameObject.FindWithTag("Player");
+		Player.transform.localPosition = new Vector3(0, 0, 0);
 	}
 	public virtual void Main() {
 	}
