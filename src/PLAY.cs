@@ -13,7 +13,7 @@ public class PLAY : MonoBehaviour {
 		// gives 13.
 		temp=PlayerPrefs.GetInt("level");
 		if (temp ==0)
-			temp+=12;
+			temp+=savelevel;
 		else temp+=10;
 		
 		int count = 0;
